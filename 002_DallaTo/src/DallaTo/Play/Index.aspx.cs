@@ -43,7 +43,7 @@ namespace DallaTo.Play
 
 
             //构造即时到帐接口
-            System.Web.UI.ScriptManager.RegisterStartupScript(Page, GetType(), "post", "window.location.href='" + "http://www.passpay.net/PayOrder/payorder?" + parms.UrlParm + "'", true);
+            ClientScript.RegisterStartupScript(GetType(), "post", "window.location.href='" + "http://www.passpay.net/PayOrder/payorder?" + parms.UrlParm + "'", true);
 
 
         }
