@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Play_ReturnUrl" %>
+<%= meg %>
