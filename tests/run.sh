@@ -19,6 +19,14 @@ check() { # name, expected, actual
 }
 get() { curl -s "$url/Play/$1" | tr -d '\n'; }
 md5() { printf %s "$1" | md5sum | cut -c1-32; }
+enc() { # as HttpUtility.UrlEncode
+  local LC_ALL=C s=$1 out= c i
+  for ((i = 0; i < ${#s}; i++)); do
+    c=${s:i:1}
+    case $c in [a-zA-Z0-9._!*\(\)-]) out+=$c;; ' ') out+=+;; *) printf -v c %%%02x "'$c"; out+=$c;; esac
+  done
+  printf %s "$out"
+}
 
 check default "302 $url/Play/Index.aspx" "$(curl -s -o /dev/null -w '%{http_code} %{redirect_url}' $url/)"
 
@@ -26,14 +34,17 @@ page=$(curl -s $url/Play/Index.aspx)
 check index-order-number 1 "$(grep -cE 'value="[0-9]{16}" name="WIDout_trade_no"' <<< "$page")"
 
 field() { grep -o "id=\"$1\" value=\"[^\"]*" <<< "$page" | cut -d'"' -f4; }
-for body in blue ''; do
+for body in blue '' 'Tea & cake=蓝'; do
   script=$(curl -s $url/Play/Index.aspx --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
     --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" -d WIDsubject=Book -d WIDtotal_fee=0.01 \
-    -d "WIDbody=$body" -d Submit=Submit | grep -o "window.location.href='[^']*'")
+    --data-urlencode "WIDbody=$body" -d Submit=Submit | grep -o "window.location.href='[^']*'")
   no=$(grep -oE 'out_order_no=[0-9]{16}&' <<< "$script" | tr -dc 0-9)
-  fields="${body:+body=$body&}notify_url=http://shop.example:8060/Play/NotifyUrl.aspx&out_order_no=$no&partner=YOUR_PARTNER_ID"
-  fields+="&return_url=http://shop.example:8060/Play/ReturnUrl.aspx&subject=Book&total_fee=0.01&user_seller=YOUR_SELLER_ID"
-  check "submit-body=$body" "window.location.href='http://www.passpay.net/PayOrder/payorder?$fields&sign=$(md5 "${fields}YOUR_MERCHANT_KEY")'" "$script"
+  fields= query= # the sign is over the plain values, the link carries them encoded
+  for pair in ${body:+"body=$body"} notify_url=http://shop.example:8060/Play/NotifyUrl.aspx out_order_no=$no \
+    partner=YOUR_PARTNER_ID return_url=http://shop.example:8060/Play/ReturnUrl.aspx subject=Book total_fee=0.01 user_seller=YOUR_SELLER_ID; do
+    fields+=${fields:+&}$pair query+=${query:+&}${pair%%=*}=$(enc "${pair#*=}")
+  done
+  check "submit-body=$body" "window.location.href='http://www.passpay.net/PayOrder/payorder?$query&sign=$(md5 "${fields}YOUR_MERCHANT_KEY")'" "$script"
 done
 
 query="out_order_no=7&trade_no=9&trade_status=TRADE_SUCCESS&sign=$(md5 71234.50TRADE_SUCCESSYOUR_PARTNER_IDYOUR_MERCHANT_KEY)"

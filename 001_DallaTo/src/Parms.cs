@@ -136,7 +136,17 @@ namespace DallaTo
         {
             get
             {
-                return Parm + "&sign=" + sign;
+                //参数值经Url编码后拼接，sign按编码前的参数计算
+                Parms url = new Parms();
+                url.body = HttpUtility.UrlEncode(body);
+                url.notify_url = HttpUtility.UrlEncode(notify_url);
+                url.out_order_no = HttpUtility.UrlEncode(out_order_no);
+                url.partner = HttpUtility.UrlEncode(partner);
+                url.return_url = HttpUtility.UrlEncode(return_url);
+                url.subject = HttpUtility.UrlEncode(subject);
+                url.total_fee = HttpUtility.UrlEncode(total_fee);
+                url.user_seller = HttpUtility.UrlEncode(user_seller);
+                return url.Parm + "&sign=" + sign;
             }
         }
     }
