@@ -11,8 +11,8 @@ namespace DallaTo
         /// <param name="digits">几位数的数字</param>
         public static string GetRandom(int digits)
         {
-            Random des = new Random(Guid.NewGuid().GetHashCode());
-            int num = des.Next(int.Parse(Math.Pow(10, digits - 1).ToString()), int.Parse(Math.Pow(10, digits).ToString()));
+            Random random = new Random(Guid.NewGuid().GetHashCode());
+            int num = random.Next(int.Parse(Math.Pow(10, digits - 1).ToString()), int.Parse(Math.Pow(10, digits).ToString()));
             return num.ToString();
         }
     }

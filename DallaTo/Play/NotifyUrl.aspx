@@ -1,2 +1,2 @@
-<%@ Page Language="C#" Inherits="Play_Notify_Url" %>
+<%@ Page Language="C#" Inherits="Play_NotifyUrl" %>
 <%= meg %>

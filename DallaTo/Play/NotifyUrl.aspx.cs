@@ -4,7 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public partial class Play_Notify_Url : System.Web.UI.Page
+public partial class Play_NotifyUrl : System.Web.UI.Page
 {
     /// <summary>
     /// 提示成功还是失败
