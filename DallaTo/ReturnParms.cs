@@ -85,10 +85,9 @@ namespace DallaTo
             get
             {
                 //先效验
-                string str = string.Empty;
-                str = str + out_order_no + total_fee + trade_status + partner + Key;
+                string str = out_order_no + total_fee + trade_status + partner + Key;
 
-                str = Md5.md5(str.ToString());
+                str = Md5.md5(str);
                 if (sign == str)
                     return true;
                 else
